@@ -1,0 +1,25 @@
+namespace RALNEZO.SilverlightFileUpload.My
+{
+	
+	
+	[global::System.CodeDom.Compiler.GeneratedCodeAttribute("Microsoft.VisualStudio.Editors.SettingsDesigner.SettingsSingleFileGenerator", "10.0.0.0")]
+	[global::System.ComponentModel.EditorBrowsableAttribute(global::System.ComponentModel.EditorBrowsableState.Advanced)]
+	internal sealed partial class MySettings : global::System.Configuration.ApplicationSettingsBase
+	{
+		
+		private static MySettings defaultInstance = ((MySettings)(global::System.Configuration.ApplicationSettingsBase.Synchronized(new MySettings())));
+		
+		[global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
+		public MySettings()
+		{
+		}
+		
+		public static MySettings Default
+		{
+			get
+			{
+				return defaultInstance;
+			}
+		}
+	}
+}
