@@ -1,0 +1,1 @@
+<%@ WebHandler Language="C#" CodeBehind="FileUploadHandler.ashx.cs" Class="RALNEZO.SilverlightFileUpload.FileUploadHandler" %>
