@@ -1,13 +1,13 @@
 #!/usr/bin/env bash
-# Builds the site, serves it with serve.sh from a temporary site folder that also holds
-# tests/SessionProbe.ashx, and checks uploads and the session through the real host.
+# Serves the site with serve.sh, which builds it, from a temporary site folder that links to src/bin and
+# src/FileUploadHandler.ashx and also holds tests/SessionProbe.ashx; checks uploads and the session through the real host.
 set -u
 cd "$(dirname "$0")/.."
-dotnet build src -v q -nologo || exit 1
 WORK=$(mktemp -d)
 SITE=$WORK/site
 mkdir "$SITE"
-cp -r src/bin src/FileUploadHandler.ashx tests/SessionProbe.ashx "$SITE"
+ln -s "$PWD/src/bin" "$PWD/src/FileUploadHandler.ashx" "$SITE"
+cp tests/SessionProbe.ashx "$SITE"
 free_port()
 {
     local port
@@ -19,10 +19,11 @@ free_port()
 }
 PORT=$(free_port)
 URL=http://127.0.0.1:$PORT
-SITE=$SITE PORT=$PORT ./serve.sh > "$WORK/serve.log" 2>&1 &
+SITE=$SITE PORT=$PORT ./serve.sh &
 SERVE_PID=$!
 trap 'kill $SERVE_PID 2>/dev/null; wait $SERVE_PID; rm -rf "$WORK"' EXIT
 for _ in $(seq 60); do
+    kill -0 $SERVE_PID 2>/dev/null || break
     [ "$(curl -s -o /dev/null -w '%{http_code}' "$URL/SessionProbe.ashx")" = 200 ] && break
     sleep 1
 done
