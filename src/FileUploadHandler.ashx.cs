@@ -15,6 +15,10 @@ namespace RALNEZO.SilverlightFileUpload
             var uploadPath = string.IsNullOrEmpty(_context.Request.QueryString["path"])
                                  ? context.Server.MapPath("~/temp")
                                  : context.Server.MapPath("~/" + _context.Request.QueryString["path"]);
+            if (!(System.IO.Path.GetFullPath(uploadPath) + System.IO.Path.DirectorySeparatorChar).StartsWith(context.Request.PhysicalApplicationPath))
+            {
+                throw new HttpException(400, "path must name a folder inside the site");
+            }
 
             var fileUpload = new FileUploadProcess();
             fileUpload.FileUploadCompleted += fileUpload_FileUploadCompleted;

@@ -11,6 +11,11 @@ namespace RALNEZO.SilverlightFileUpload
         public void ProcessRequest(HttpContext context, string uploadPath)
         {
             var fileName = context.Request.QueryString["filename"];
+            if (fileName != Path.GetFileName(fileName))
+            {
+                throw new HttpException(400, "filename must be a plain file name");
+            }
+
             Directory.CreateDirectory(uploadPath);
             var filePath = Path.Combine(uploadPath, fileName);
             using (var file = File.Create(filePath))

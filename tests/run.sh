@@ -58,5 +58,8 @@ check "binary upload with path answers 200" "$(upload "$WORK/photo.jpg" "filenam
 check "binary upload lands in the new ~/<path> byte for byte" "$(cmp "$WORK/photo.jpg" "$SITE/uploads/new/photo.jpg" 2>&1 && echo same)" same
 check "session holds the binary upload" "$(session)" "$(printf 'filename_Ext=photo.jpg\nFilePath=%s\nfilename=photo\nExt=.jpg' "$SITE/uploads/new/photo.jpg")"
 
+check "path that leaves the site answers 400 and writes nothing" "$(upload "$WORK/notes.txt" "filename=notes.txt&path=../outside")$(test -e "$WORK/outside" && echo ', written')" 400
+check "filename with a folder part answers 400 and writes nothing" "$(upload "$WORK/notes.txt" filename=../notes.txt)$(test -e "$SITE/notes.txt" && echo ', written')" 400
+
 echo "$passed passed, $failed failed"
 [ "$failed" = 0 ]
